@@ -319,7 +319,7 @@ namespace RandomString
                 // Open Document
                 oPDFDoc.Open();
 
-                oPDFDoc.SetPageSize(PageSize.LEDGER.Rotate());
+                oPDFDoc.SetPageSize(PageSize.Ledger.Rotate());
 
                 PdfContentByte oPDFContent = oPDFWriterer.DirectContent;
 
