@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -33,15 +34,18 @@ namespace RandomString.Tests
         }
 
         /// <summary>
-        /// Runs action while a timer hands each dialog that opens to the next answer. A dialog
-        /// with no answer left, or still open two seconds after its answer, is closed and its
-        /// caption marked. Returns the captions of the dialogs, in order.
+        /// Runs action while a timer hands each dialog that opens to the next answer, run from the
+        /// dialog's own message loop so that the timer can answer any dialog that it opens in
+        /// turn. A dialog with no answer left, or still open two seconds after it opened, is
+        /// cancelled and marked. Returns the captions of the dialogs, in order, and throws what
+        /// an answer threw.
         /// </summary>
         public static List<string> Answering(Action action, params Action<Form>[] answers)
         {
             List<string> lstCaptions = new List<string>();
             Queue<Action<Form>> qAnswers = new Queue<Action<Form>>(answers);
             Dictionary<Form, int> dicTicks = new Dictionary<Form, int>();
+            Exception oFailure = null;
 
             using (Timer oTimer = new Timer { Interval = 100 })
             {
@@ -55,7 +59,12 @@ namespace RandomString.Tests
                             lstCaptions.Add(oDialog.Text);
                             if (qAnswers.Count > 0)
                             {
-                                qAnswers.Dequeue()(oDialog);
+                                Action<Form> answer = qAnswers.Dequeue();
+                                oDialog.BeginInvoke((Action)(() =>
+                                {
+                                    try { answer(oDialog); }
+                                    catch (Exception ex) { oFailure = oFailure ?? ex; }
+                                }));
                                 continue;
                             }
                         }
@@ -64,7 +73,7 @@ namespace RandomString.Tests
                             continue;
                         }
                         lstCaptions.Add("left open: " + oDialog.Text);
-                        oDialog.Close();
+                        oDialog.DialogResult = DialogResult.Cancel;
                     }
                 };
                 oTimer.Start();
@@ -72,6 +81,8 @@ namespace RandomString.Tests
                 oTimer.Stop();
             }
 
+            if (oFailure != null)
+                ExceptionDispatchInfo.Capture(oFailure).Throw();
             return lstCaptions;
         }
 
