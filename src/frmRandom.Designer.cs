@@ -139,7 +139,7 @@ namespace RandomString
             // fdgSaveAs
             // 
             fdgSaveAs.DefaultExt = "pdf";
-            fdgSaveAs.Filter = "\"PDF file|*.pdf\"";
+            fdgSaveAs.Filter = "PDF file|*.pdf";
             // 
             // btnSaveAs
             // 

@@ -248,7 +248,7 @@ namespace RandomString
                 fdgBrowse.Title = "Please select a Word document";
 
                 // Get the special folder path for the current user - "My Documents"
-                fdgBrowse.InitialDirectory = System.Environment.SpecialFolder.Personal.ToString();
+                fdgBrowse.InitialDirectory = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
 
                 // Open the standard File Dialog
                 if (fdgBrowse.ShowDialog() == DialogResult.OK)
@@ -276,7 +276,7 @@ namespace RandomString
                 fdgSaveAs.Title = "Save as Encrypted PDF";
 
                 // Get the special folder path for the current user - "My Documents"
-                fdgSaveAs.InitialDirectory = System.Environment.SpecialFolder.Personal.ToString();
+                fdgSaveAs.InitialDirectory = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
 
                 // Open the standard File Dialog
                 if (fdgSaveAs.ShowDialog() == DialogResult.OK)

@@ -15,6 +15,7 @@ namespace RandomString.Tests
     {
         private readonly string strFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         private readonly frmRandom oForm = new frmRandom();
+        private static readonly string strHome = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
         public MainWindowTests()
         {
@@ -233,6 +234,77 @@ namespace RandomString.Tests
 
             Assert.Equal("RandomString", strProduct);
             Assert.Equal("Version " + typeof(frmRandom).Assembly.GetName().Version, strVersion);
+        }
+
+        /// <summary>
+        /// Answers a file dialog by typing each name in turn as the file name and pressing
+        /// strButton after each: a folder's path opens that folder.
+        /// </summary>
+        private static Action<Form> Pick(string strButton, params string[] names)
+        {
+            return d =>
+            {
+                foreach (string strName in names)
+                {
+                    d.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = strName;
+                    Ui.Press(d, strButton);
+                }
+            };
+        }
+
+        /// <summary>
+        /// Picks Report.docx through Browse, going into strFolder first, so that the file dialogs
+        /// remember that folder as the last one.
+        /// </summary>
+        private void BrowseElsewhere()
+        {
+            Ui.MakeDocx(strFolder);
+            Assert.Equal(new[] { "Please select a Word document" }, Ui.Answering(Ui.Find<Button>(oForm, "btnBrowse").PerformClick, Pick("Open", strFolder, "Report.docx")));
+        }
+
+        /// <summary>Types a bare name into the dialog of a new window's button; returns its two paths.</summary>
+        private static string[] InNewWindow(string strButton, string strBareName, string strAccept)
+        {
+            using (frmRandom oNew = new frmRandom())
+            {
+                oNew.Show();
+                Ui.Answering(Ui.Find<Button>(oNew, strButton).PerformClick, Pick(strAccept, strBareName));
+                return new[] { Ui.Find<TextBox>(oNew, "txtFilename").Text, Ui.Find<TextBox>(oNew, "txtSaveAs").Text };
+            }
+        }
+
+        [Fact]
+        public void Browse_OpensInDocumentsAndFillsBothPaths()
+        {
+            string strName = "RandomString-" + Guid.NewGuid().ToString("N");
+            string strDocx = Path.Combine(strHome, strName + ".docx");
+            File.WriteAllText(strDocx, "");
+            try
+            {
+                BrowseElsewhere();
+                Assert.Equal(Path.Combine(strFolder, "Report.docx"), Text("txtFilename").Text);
+                Assert.Equal(Path.Combine(strFolder, "Report.pdf"), Text("txtSaveAs").Text);
+
+                // The bare name is found only when the dialog opens in the documents folder
+                Assert.Equal(new[] { strDocx, Path.Combine(strHome, strName + ".pdf") }, InNewWindow("btnBrowse", strName + ".docx", "Open"));
+            }
+            finally
+            {
+                File.Delete(strDocx);
+            }
+        }
+
+        [Fact]
+        public void SaveAs_OpensInDocumentsAndEndsABareNameWithPdf()
+        {
+            string strName = "RandomString-" + Guid.NewGuid().ToString("N");
+            string strGiven = Path.Combine(strFolder, "Given.pdf");
+
+            Assert.Equal(new[] { "Save as Encrypted PDF" }, Ui.Answering(Ui.Find<Button>(oForm, "btnSaveAs").PerformClick, Pick("Save", strGiven)));
+            Assert.Equal(strGiven, Text("txtSaveAs").Text);
+
+            BrowseElsewhere();
+            Assert.Equal(Path.Combine(strHome, strName + ".pdf"), InNewWindow("btnSaveAs", strName, "Save")[1]);
         }
 
         [Fact]
