@@ -4,6 +4,7 @@ using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
@@ -59,25 +60,39 @@ namespace RandomString.Tests
             };
         }
 
+        /// <summary>
+        /// Runs the program as it starts and hands its main window to whileRunning, which ends
+        /// it. Throws what whileRunning threw, and fails when the program is still running after
+        /// ten seconds (it is then closed).
+        /// </summary>
         private static void RunProgram(Action<Form> whileRunning)
         {
-            bool bReturned = false;
+            Exception oFailure = null;
+            int iTicks = 0;
             using (Timer oTimer = new Timer { Interval = 200 })
             {
-                int iTicks = 0;
                 oTimer.Tick += (s, e) =>
                 {
                     Form oMain = Application.OpenForms.OfType<frmRandom>().FirstOrDefault();
-                    if (oMain != null && ++iTicks == 1)
-                        whileRunning(oMain);
-                    else if (oMain != null && iTicks > 50)
+                    if (oMain == null)
+                        return;
+                    if (++iTicks == 1)
+                    {
+                        try { whileRunning(oMain); }
+                        catch (Exception ex) { oFailure = ex; oMain.Close(); }
+                    }
+                    else if (iTicks == 50)
+                    {
                         oMain.Close();
+                    }
                 };
                 oTimer.Start();
                 typeof(frmRandom).Assembly.GetType("RandomString.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
-                bReturned = iTicks <= 50;
             }
-            Assert.True(bReturned, "the program did not end");
+
+            if (oFailure != null)
+                ExceptionDispatchInfo.Capture(oFailure).Throw();
+            Assert.True(iTicks < 50, "the program did not end");
         }
 
         private static string ToolTipOf(Control oControl)
