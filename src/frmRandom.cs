@@ -128,6 +128,12 @@ namespace RandomString
                             }
                         }
                     }
+                    else
+                    {
+                        MessageBox.Show("The settings must allow at least one character and a password length above zero.", "Password Not Generated", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+
+                        return;
+                    }
                 }
 
 
@@ -135,7 +141,7 @@ namespace RandomString
                 string strTempFilename = System.IO.Path.GetTempFileName();
 
                 // GetTempFileName creates an empty file. Word's PDF export writes over it, and it
-                // is deleted once EncryptPdf returns.
+                // is deleted once EncryptPdf returns, or when Word fails.
                 word._Application oWord;
                 word._Document oDoc;
                 object oMissing = System.Reflection.Missing.Value;
@@ -145,28 +151,42 @@ namespace RandomString
                 //Start Word.
                 oWord = new word.Application();
 
-                word.Documents _oDoc = oWord.Documents;
-                oDoc = _oDoc.Open(txtFilename.Text ,
-                                 ref oMissing, ref oMissing, ref oMissing, ref oMissing,
-                                 ref oMissing, ref oMissing, ref oMissing, ref oMissing,
-                                 ref oMissing, ref oMissing, ref oMissing, ref oMissing,
-                                 ref oMissing, ref oMissing, ref oMissing);
+                object doNotSaveChanges;
 
-                Object outputFile = strTempFilename;
-                Object fileFormat = word.WdSaveFormat.wdFormatPDF;
-                Object objEncrypt = strRandom;
-                Object objAddToRecent = false;
+                try
+                {
+                    word.Documents _oDoc = oWord.Documents;
+                    oDoc = _oDoc.Open(txtFilename.Text ,
+                                     ref oMissing, ref oMissing, ref oMissing, ref oMissing,
+                                     ref oMissing, ref oMissing, ref oMissing, ref oMissing,
+                                     ref oMissing, ref oMissing, ref oMissing, ref oMissing,
+                                     ref oMissing, ref oMissing, ref oMissing);
 
-                oDoc.SaveAs(ref outputFile, ref fileFormat, ref objAddToRecent,
-                    ref objEncrypt, ref oMissing, ref oMissing, ref oMissing, ref oMissing,
-                    ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing,
-                    ref oMissing, ref oMissing, ref oMissing);
+                    Object outputFile = strTempFilename;
+                    Object fileFormat = word.WdSaveFormat.wdFormatPDF;
+                    Object objEncrypt = strRandom;
+                    Object objAddToRecent = false;
 
-                //Close Word.
-                object doNotSaveChanges = word.WdSaveOptions.wdDoNotSaveChanges;
-                // Closed without saving so the source document is not written. The document is
-                // closed before Word quits.
-                oDoc.Close(ref doNotSaveChanges, ref oMissing, ref oMissing);
+                    oDoc.SaveAs(ref outputFile, ref fileFormat, ref objAddToRecent,
+                        ref objEncrypt, ref oMissing, ref oMissing, ref oMissing, ref oMissing,
+                        ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing,
+                        ref oMissing, ref oMissing, ref oMissing);
+
+                    //Close Word.
+                    doNotSaveChanges = word.WdSaveOptions.wdDoNotSaveChanges;
+                    // Closed without saving so the source document is not written. The document is
+                    // closed before Word quits.
+                    oDoc.Close(ref doNotSaveChanges, ref oMissing, ref oMissing);
+                }
+                catch
+                {
+                    // Opening, exporting or closing failed: Word is quit and the temporary file
+                    // deleted before the error is shown.
+                    doNotSaveChanges = word.WdSaveOptions.wdDoNotSaveChanges;
+                    oWord.Quit(ref doNotSaveChanges, ref oMissing, ref oMissing);
+                    File.Delete(strTempFilename);
+                    throw;
+                }
 
                 doNotSaveChanges = word.WdSaveOptions.wdDoNotSaveChanges;
                 // Quitting here ends the Word instance this method started.
@@ -174,10 +194,16 @@ namespace RandomString
 
 
                 // Runs only after Word has quit, so the temporary PDF is complete. EncryptPdf
-                // shows its own errors without throwing, so the steps after it still run.
-                EncryptPdf(strTempFilename, txtSaveAs.Text, strRandom);
+                // shows its own errors without throwing; the password is shown only when it
+                // succeeded.
+                bool bEncrypted = EncryptPdf(strTempFilename, txtSaveAs.Text, strRandom);
 
                 File.Delete(strTempFilename);
+
+                if (bEncrypted == false)
+                {
+                    return;
+                }
 
                 // 5b. Open the Passwords form
                 frmPasswords frmPassword = new frmPasswords();
@@ -259,7 +285,7 @@ namespace RandomString
 
                     // Suggests a PDF beside the source, so Report.docx becomes Report.pdf in the
                     // same folder.
-                    txtSaveAs.Text = Path.Combine(oFI.DirectoryName, oFI.Name.Replace(oFI.Extension, ".pdf"));
+                    txtSaveAs.Text = Path.Combine(oFI.DirectoryName, Path.ChangeExtension(oFI.Name, ".pdf"));
                 }
             }
             catch (Exception ex)
@@ -296,14 +322,18 @@ namespace RandomString
         /// <param name="sInFilePath"></param>
         /// <param name="sOutFilePath"></param>
         /// <param name="sPassword"></param>
-        public void EncryptPdf(string sInFilePath, string sOutFilePath, string sPassword)
+        /// <returns>False when an error stopped the encryption; the error has been shown</returns>
+        public bool EncryptPdf(string sInFilePath, string sOutFilePath, string sPassword)
         {
+            FileStream fsOutFile = null;
+            PdfReader oPDFReader = null;
+
             try
             {
                 // FileMode.Create makes a new file or truncates an existing one.
-                FileStream fsOutFile = new FileStream(sOutFilePath, FileMode.Create);
+                fsOutFile = new FileStream(sOutFilePath, FileMode.Create);
 
-                PdfReader oPDFReader = new PdfReader(sInFilePath);
+                oPDFReader = new PdfReader(sInFilePath);
 
                 Document oPDFDoc = new Document(PageSize.A4, 25, 25, 30, 30);
 
@@ -362,10 +392,20 @@ namespace RandomString
                 // The reader is closed after the document, which has already written every
                 // imported page.
                 oPDFReader.Close();
+
+                return true;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+
+                return false;
+            }
+            finally
+            {
+                // Releases both files also when an error stopped the copy part way.
+                oPDFReader?.Close();
+                fsOutFile?.Dispose();
             }
         }
 

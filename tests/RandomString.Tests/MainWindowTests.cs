@@ -184,7 +184,9 @@ namespace RandomString.Tests
             Assert.Equal(new[] { "No File Selected" }, Save("", strPdf, ok));
             Assert.Equal(new[] { "No Save File Selected" }, Save(strDocx, " ", ok));
             Assert.Equal(new[] { "File Not Found" }, Save(strDocx + ".missing", strPdf, ok));
+            string[] tmpBefore = Directory.GetFiles(Path.GetTempPath(), "*.tmp");
             Assert.Equal(new[] { "" }, Save(strDoc, strPdf, ok));
+            Assert.Empty(Directory.GetFiles(Path.GetTempPath(), "*.tmp").Except(tmpBefore));
             Ui.Find<CheckBox>(oForm, "chkRandom").Checked = false;
             Assert.Equal(new[] { "Password Not Entered" }, Save(strDocx, strPdf, ok));
             Assert.False(File.Exists(strPdf));
