@@ -9,7 +9,7 @@ namespace RandomString
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblFullPassword;
         private System.Windows.Forms.TextBox txtFullPassword;
         private System.Windows.Forms.Label lblAwayPassword;
         private System.Windows.Forms.Label lblHomePassword;
@@ -38,7 +38,7 @@ namespace RandomString
         /// </summary>
         private void InitializeComponent()
         {
-            label1 = new Label();
+            lblFullPassword = new Label();
             txtFullPassword = new TextBox();
             lblAwayPassword = new Label();
             lblHomePassword = new Label();
@@ -47,15 +47,15 @@ namespace RandomString
             btnOK = new Button();
             SuspendLayout();
             // 
-            // label1
+            // lblFullPassword
             // 
-            label1.AutoSize = true;
-            label1.Location = new Point(29, 144);
-            label1.Margin = new Padding(4, 0, 4, 0);
-            label1.Name = "label1";
-            label1.Size = new Size(95, 17);
-            label1.TabIndex = 31;
-            label1.Text = "Full Password";
+            lblFullPassword.AutoSize = true;
+            lblFullPassword.Location = new Point(29, 144);
+            lblFullPassword.Margin = new Padding(4, 0, 4, 0);
+            lblFullPassword.Name = "lblFullPassword";
+            lblFullPassword.Size = new Size(95, 17);
+            lblFullPassword.TabIndex = 31;
+            lblFullPassword.Text = "Full Password";
             // 
             // txtFullPassword
             // 
@@ -121,7 +121,7 @@ namespace RandomString
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(363, 236);
             Controls.Add(btnOK);
-            Controls.Add(label1);
+            Controls.Add(lblFullPassword);
             Controls.Add(txtFullPassword);
             Controls.Add(lblAwayPassword);
             Controls.Add(lblHomePassword);

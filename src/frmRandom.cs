@@ -165,9 +165,9 @@ namespace RandomString
                     Object outputFile = strTempFilename;
                     Object fileFormat = word.WdSaveFormat.wdFormatPDF;
                     Object objEncrypt = strRandom;
-                    Object objAddToRecent = false;
+                    Object objLockComments = false;
 
-                    oDoc.SaveAs(ref outputFile, ref fileFormat, ref objAddToRecent,
+                    oDoc.SaveAs(ref outputFile, ref fileFormat, ref objLockComments,
                         ref objEncrypt, ref oMissing, ref oMissing, ref oMissing, ref oMissing,
                         ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing,
                         ref oMissing, ref oMissing, ref oMissing);
@@ -340,10 +340,10 @@ namespace RandomString
                 // Encryption is set on this writer before oPDFDoc.Open, since iText accepts it
                 // only before the document is opened. The same string serves as both user and
                 // owner password.
-                PdfWriter oPDFWriterer = PdfWriter.GetInstance(oPDFDoc, fsOutFile);
+                PdfWriter oPDFWriter = PdfWriter.GetInstance(oPDFDoc, fsOutFile);
 
                 // Users will need this password to open the PDF
-                oPDFWriterer.SetEncryption(true, sPassword, sPassword, 16);
+                oPDFWriter.SetEncryption(true, sPassword, sPassword, 16);
 
 
                 // Open Document
@@ -351,7 +351,7 @@ namespace RandomString
 
                 oPDFDoc.SetPageSize(PageSize.Ledger.Rotate());
 
-                PdfContentByte oPDFContent = oPDFWriterer.DirectContent;
+                PdfContentByte oPDFContent = oPDFWriter.DirectContent;
 
                 int iNumberOfPages = oPDFReader.NumberOfPages;
 
@@ -367,7 +367,7 @@ namespace RandomString
 
                     oPDFDoc.NewPage();
 
-                    PdfImportedPage _oPDFPage = oPDFWriterer.GetImportedPage(oPDFReader, i);
+                    PdfImportedPage _oPDFPage = oPDFWriter.GetImportedPage(oPDFReader, i);
 
                     int _iRotate = oPDFReader.GetPageRotation(i);
 
