@@ -145,8 +145,6 @@ namespace RandomString
                 word._Application oWord;
                 word._Document oDoc;
                 object oMissing = System.Reflection.Missing.Value;
-                object oTrue = true;
-                object oFalse = false;
 
                 //Start Word.
                 oWord = new word.Application();
@@ -155,8 +153,7 @@ namespace RandomString
 
                 try
                 {
-                    word.Documents _oDoc = oWord.Documents;
-                    oDoc = _oDoc.Open(txtFilename.Text ,
+                    oDoc = oWord.Documents.Open(txtFilename.Text ,
                                      ref oMissing, ref oMissing, ref oMissing, ref oMissing,
                                      ref oMissing, ref oMissing, ref oMissing, ref oMissing,
                                      ref oMissing, ref oMissing, ref oMissing, ref oMissing,
