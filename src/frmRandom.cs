@@ -340,7 +340,7 @@ namespace RandomString
                 PdfWriter oPDFWriter = PdfWriter.GetInstance(oPDFDoc, fsOutFile);
 
                 // Users will need this password to open the PDF
-                oPDFWriter.SetEncryption(true, sPassword, sPassword, 16);
+                oPDFWriter.SetEncryption(true, sPassword, sPassword, PdfWriter.AllowCopy);
 
 
                 // Open Document
