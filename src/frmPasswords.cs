@@ -14,12 +14,12 @@ namespace RandomString
 
         private void frmPasswords_Load(object sender, EventArgs e)
         {
-            // 1. Get the length of the password
+            // Get the length of the password
             int _iLength = strPassword.Length;
 
             try
             {
-                // 2. Display the results using Substring
+                // Display the results using Substring
                 txtHomePassword.Text = strPassword.Substring(0, _iLength / 2);
 
                 txtAwayPassword.Text = strPassword.Substring(_iLength / 2);

@@ -62,7 +62,7 @@ namespace RandomString
 
             try
             {
-                // 1. Check that the the file to be converted exists
+                // Check that the file to be converted exists
                 if (File.Exists(txtFilename.Text) == false)
                 {
                     MessageBox.Show("The input file does not exist.", "File Not Found", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -71,7 +71,7 @@ namespace RandomString
                     return;
                 }
 
-                // 2. Check, if output file already exists
+                // Check, if output file already exists
                 if (File.Exists(txtSaveAs.Text))
                 {
                     // Answering No stops before anything is written. Yes deletes the old file
@@ -137,7 +137,7 @@ namespace RandomString
                 }
 
 
-                // 3. Start Word and open the document
+                // Start Word and open the document
                 string strTempFilename = System.IO.Path.GetTempFileName();
 
                 // GetTempFileName creates an empty file. Word's PDF export writes over it, and it
@@ -202,7 +202,7 @@ namespace RandomString
                     return;
                 }
 
-                // 5b. Open the Passwords form
+                // Open the Passwords form
                 frmPasswords frmPassword = new frmPasswords();
 
                 // Must be set before ShowDialog, because the dialog's Load handler splits this
