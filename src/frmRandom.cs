@@ -149,7 +149,7 @@ namespace RandomString
                 //Start Word.
                 oWord = new word.Application();
 
-                object doNotSaveChanges;
+                object doNotSaveChanges = word.WdSaveOptions.wdDoNotSaveChanges;
 
                 try
                 {
@@ -170,7 +170,6 @@ namespace RandomString
                         ref oMissing, ref oMissing, ref oMissing);
 
                     //Close Word.
-                    doNotSaveChanges = word.WdSaveOptions.wdDoNotSaveChanges;
                     // Closed without saving so the source document is not written. The document is
                     // closed before Word quits.
                     oDoc.Close(ref doNotSaveChanges, ref oMissing, ref oMissing);
@@ -179,7 +178,6 @@ namespace RandomString
                 {
                     // Opening, exporting or closing failed: Word is quit and the temporary file
                     // deleted before the error is shown.
-                    doNotSaveChanges = word.WdSaveOptions.wdDoNotSaveChanges;
                     oWord.Quit(ref doNotSaveChanges, ref oMissing, ref oMissing);
                     File.Delete(strTempFilename);
                     throw;
